@@ -19,6 +19,13 @@ MapManagerR mapManager = new MapManagerR();
 Console.WriteLine($"starting map: {mapManager.GetCurMap().name}");
 mapManager.SetCurMapIndex(4);
 Console.WriteLine($"selected map: {mapManager.GetCurMap().name}");
+GameObject[] mapPrefabs = new GameObject[mapManager.maps.Count];
+for (int i = 0; i < mapPrefabs.Length; i++) mapPrefabs[i] = new GameObject { tag = "MAP" };
+mapManager.setMapsRref(mapPrefabs);
+mapManager.CreateMap();
+Console.WriteLine($"MAP objects after CreateMap: {GameObject.FindGameObjectsWithTag("MAP").Length}");
+mapManager.ClearAllMaps();
+Console.WriteLine($"MAP objects after ClearAllMaps: {GameObject.FindGameObjectsWithTag("MAP").Length}");
 Console.WriteLine($"zombie mode map of level 12: {mapManager.getZombieModeMap(12)}");
 
 string encoded = Base64.EncodeBase64("Hi, Zombie");

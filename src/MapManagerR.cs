@@ -109,6 +109,7 @@ public class MapManagerR
 
 	public void CreateMap()
 	{
+		Object.Instantiate(GetCurMap().pref);
 	}
 
 	public void ClearAllMaps()

@@ -11,6 +11,12 @@ namespace UnityEngine
 
     public class Object
     {
+        public static T Instantiate<T>(T original) where T : Object
+        {
+            Transform transform = GameObjectOf(original).transform;
+            return Instantiate(original, transform.position, transform.rotation);
+        }
+
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
             GameObject copy = new GameObject { tag = GameObjectOf(original).tag };

@@ -66,6 +66,21 @@ public class GameTests
     }
 
     [Fact]
+    public void CreateMapPutsTheCurrentMapIntoTheSceneAndClearAllMapsTakesItOut()
+    {
+        MapManagerR mapManager = new MapManagerR();
+        GameObject[] prefabs = { new GameObject { tag = "MAP" }, new GameObject { tag = "MAP" }, new GameObject { tag = "MAP" } };
+        prefabs[2].transform.position = new Vector3(4, 5, 6);
+        mapManager.setMapsRref(prefabs);
+        mapManager.SetCurMapIndex(3);
+        mapManager.CreateMap();
+        GameObject map = Assert.Single(GameObject.FindGameObjectsWithTag("MAP"));
+        Assert.Equal(new Vector3(4, 5, 6), map.transform.position);
+        mapManager.ClearAllMaps();
+        Assert.Empty(GameObject.FindGameObjectsWithTag("MAP"));
+    }
+
+    [Fact]
     public void ZombieModeMapRepeatsEveryTenLevels()
     {
         MapManagerR mapManager = new MapManagerR();
