@@ -40,7 +40,7 @@ public class MapManagerR
 	{			
 		// curMapIndex counts from 1 while maps counts from 0, so index 2 returns "Dead Town". An
 		// index of 0 or more than maps.Count throws.
-		return (MapR)maps[(int)curMapIndex-1];
+		return (MapR)maps[curMapIndex-1];
 	}
 
 	public MapR GetMapByIndex(int index)
