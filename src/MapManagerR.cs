@@ -6,7 +6,7 @@ public class MapManagerR
 	private GameResR gameRes;
 	public MapR curUnlockMap;
 	public ArrayList maps = new ArrayList();
-	private int curMapIndex1 = 3;
+	private int curMapIndexValue = 3;
 
 	public bool[] posPlayerAtUpMap1 = new bool[] { true, true, true,true,true,true,false,false,false,false,false,false,false,false,false,false,false,false,false,false };
 	public bool[] posPlayerAtUpMap2 = new bool[] { true, true, true,true,true,false,false,false,false,false,false,false,false,false,false,false,false,false,false,false };
@@ -22,8 +22,8 @@ public class MapManagerR
 
 	public int curMapIndex
 	{
-		get {return curMapIndex1;}
-		set {curMapIndex1 = value;}
+		get {return curMapIndexValue;}
+		set {curMapIndexValue = value;}
 	}
 
 	public void SetCurMapIndex(int cmi)
