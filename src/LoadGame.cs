@@ -8,8 +8,7 @@ public class LoadGame : MonoBehaviour
     {
         // Skipping creation when a GamePlay-tagged object exists avoids a second gameplay object
         // when this scene reloads.
-        GameObject game1 = GameObject.FindGameObjectWithTag("GamePlay");
-        if (game1 == null) Instantiate(game, game.position, game.rotation);
+        if (GameObject.FindGameObjectWithTag("GamePlay") == null) Instantiate(game, game.position, game.rotation);
     }
 
     // Update is called once per frame
